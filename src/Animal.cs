@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class Animal : MonoBehaviour {
+
+	public AudioSource audioSource;
+	public Animator animator;
+}
