@@ -123,7 +123,7 @@ namespace UnityEngine
 		public void InvokeRepeating(string methodName, float time, float repeatRate) =>
 			repeats.Add(new Repeat(methodName, repeatRate) { due = time });
 
-		// One frame as the engine plays it: Start once, then Update, then the invokes come due.
+		// One frame as the engine plays it: Start once, then Update, then the invoked calls come due.
 		public static void Step(float deltaTime, params GameObject[] scene)
 		{
 			Time.deltaTime = deltaTime;
