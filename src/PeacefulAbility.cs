@@ -16,6 +16,7 @@ public class PeacefulAbility : PassiveAbility {
 
 	public override void Act() {
 		base.Act();
+		if (scared && !pathFinder.TargetReached) return;
 
 		// Stays by the owner only while at full health, with chance 1 - standPossibility (0.5
 		// gives half); otherwise wanders to a random waypoint.

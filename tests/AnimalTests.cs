@@ -74,8 +74,9 @@ public class AnimalTests {
 		Step(2);
 		Assert.Same(bear.transform, pathFinder.target);
 		health.Value = 90;
+		Step(1);
+		health.Value = 100;
 		Step(25);
-		Assert.Same(wayPoint, pathFinder.target);
-		Assert.True(pathFinder.TargetReached);
+		Assert.Equal(2, bear.transform.position.z, 0);
 	}
 }
